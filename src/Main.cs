@@ -181,6 +181,9 @@ public class Main : System.Windows.Forms.Form
 		// The reference line's pixel length is the scale the measured polygon is converted
 		// against.
 		polyBase.basepix = polyBase.sumlength();
+		polyMes.baselength = polyBase.baselength;
+		polyMes.unit = polyBase.unit;
+		polyMes.basepix = polyBase.basepix;
 		polyMes.pixcounter();
 		polyMes.sumlength();
 		if(polyMes.counter>1) polyMes.showstr();
