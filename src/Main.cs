@@ -257,14 +257,14 @@ public class Main : System.Windows.Forms.Form
 		openFileDlgIMG.Filter = "Image|*.jpg; *.bmp; *.gif; *.png; *.tif";
 		if (openFileDlgIMG.ShowDialog() == DialogResult.OK){
 		}else{return;}
-		path = openFileDlgIMG.FileName;
-		if(path == ""){return;}
+		if(openFileDlgIMG.FileName == ""){return;}
 		try{
 			// On a failed load, the previous image and file name stay unchanged.
-			pict0.BackgroundImage = Image.FromFile(path);
+			pict0.BackgroundImage = Image.FromFile(openFileDlgIMG.FileName);
 		}catch{
 			return;
 		}
+		path = openFileDlgIMG.FileName;
 		try{
 			char[] splitSpace = new char[1] { '\\' };
 			string[] array = new string[5];
