@@ -228,10 +228,9 @@ public class Main : System.Windows.Forms.Form
 		saveFileDlg.FileName = array[0]  + ".xml";
 		saveFileDlg.Filter = "XML Documents|*.xml";
 		if (saveFileDlg.ShowDialog() == DialogResult.OK){
-			// path now points at the XML file, so later result headers show the XML name rather
-			// than the image name.
-			path = saveFileDlg.FileName;
-			xmlexport(path);
+			// Once the XML file is written, path points at it, so later result headers show the XML
+			// name rather than the image name.
+			if(xmlexport(saveFileDlg.FileName)) path = saveFileDlg.FileName;
 		}
 	}
 	
@@ -274,7 +273,7 @@ public class Main : System.Windows.Forms.Form
 		}
 	}
 
-	void xmlexport(string xmlfilepath){
+	bool xmlexport(string xmlfilepath){
 		try{
 
 			XmlWriter writer = XmlWriter.Create(xmlfilepath);
@@ -321,8 +320,10 @@ public class Main : System.Windows.Forms.Form
 			writer.WriteEndElement();
 			writer.WriteEndElement();
 			writer.Close();
+			return true;
 		}catch(Exception){
-		
+			MessageBox.Show("Error: ");
+			return false;
 		}
 	}
 	void xmlimport(string xmlfilepath){

@@ -37,6 +37,20 @@ public class MainTests
 	}
 	static string Result(Main m) { return Get<RichTextBox>(m, "richTextBox1").Text; }
 	static string Pixels(Main m) { return Get<TextBox>(m, "txtMesPix").Text; }
+	// Runs the action, closing any message box it shows; true when one showed.
+	static bool ShowsMessage(Action action)
+	{
+		bool shown = false;
+		Timer timer = new Timer { Interval = 100 };
+		timer.Tick += (s, e) =>
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList()) { shown = true; f.Close(); }
+		};
+		timer.Start();
+		action();
+		timer.Dispose();
+		return shown;
+	}
 	static int Painted(Bitmap b)
 	{
 		int n = 0;
@@ -152,6 +166,8 @@ public class MainTests
 		Get<ComboBox>(saved, "cmbUnit").SelectedIndex = 4;
 		string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".xml");
 		Call(saved, "xmlexport", file);
+		string unwritable = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString(), "shapes.xml");
+		Assert.True(ShowsMessage(() => Call(saved, "xmlexport", unwritable)));
 
 		Main m = Start();
 		Call(m, "xmlimport", file);
