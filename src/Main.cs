@@ -111,6 +111,7 @@ public class Main : System.Windows.Forms.Form
 				}
 				x=tmp_x;
 				y=tmp_y;
+				bitmap_image.Dispose();
 				}
 			}
 			
@@ -327,10 +328,13 @@ public class Main : System.Windows.Forms.Form
 		}
 	}
 	void xmlimport(string xmlfilepath){
+		polygon oldBase = polyBase, oldMes = polyMes;
 		try{
-			XmlReader reader = XmlReader.Create(xmlfilepath);
-			tdoc.Load(reader);
-			reader.Close();
+			polyBase = new polygon(pict0, Color.Blue);
+			polyMes = new polygon(pict0, Color.Red);
+			using(XmlReader reader = XmlReader.Create(xmlfilepath)){
+				tdoc.Load(reader);
+			}
 			XmlNodeList nodelist;
 			XmlNode node,tmpnode;
 			string rev_str;
@@ -373,8 +377,8 @@ public class Main : System.Windows.Forms.Form
 					polyBase.p[i].Y = Convert.ToInt32(tmpnode.Attributes.GetNamedItem("y").Value);
 				}catch(Exception){
 					// A missing or unreadable point repeats the previous one, so the array stays
-					// fully populated.
-					polyBase.p[i] = polyBase.p[i-1];
+					// fully populated. The first point has none and stays at 0,0.
+					if(i > 0) polyBase.p[i] = polyBase.p[i-1];
 				}
 				}
 
@@ -391,7 +395,7 @@ public class Main : System.Windows.Forms.Form
 					polyMes.p[i].X = Convert.ToInt32(tmpnode.Attributes.GetNamedItem("x").Value);
 					polyMes.p[i].Y = Convert.ToInt32(tmpnode.Attributes.GetNamedItem("y").Value);
 				}catch(Exception){
-					polyMes.p[i] = polyMes.p[i-1];
+					if(i > 0) polyMes.p[i] = polyMes.p[i-1];
 				}
 				}
 				txtBaseLength.Text = polyBase.baselength.ToString();
@@ -411,11 +415,13 @@ public class Main : System.Windows.Forms.Form
 					polyMes.p[i].X = Convert.ToInt32(tmpnode.Attributes.GetNamedItem("x").Value);
 					polyMes.p[i].Y = Convert.ToInt32(tmpnode.Attributes.GetNamedItem("y").Value);
 				}catch(Exception){
-					polyMes.p[i] = polyMes.p[i-1];
+					if(i > 0) polyMes.p[i] = polyMes.p[i-1];
 				}
 				}
 			}
 		}catch(Exception){
+			polyBase = oldBase;
+			polyMes = oldMes;
 			MessageBox.Show("Error: ");
 		}
 	}
@@ -482,10 +488,11 @@ public class Main : System.Windows.Forms.Form
 		// When checked, a blank bitmap becomes the background. The Snow back colour matches
 		// TransparencyKey, so the picture area shows the screen behind the window, and that area
 		// can then be measured.
-		Bitmap bitmap = new Bitmap(pict0.Width, pict0.Height);
 		if(chkPrtScr.Checked == true){
+			Bitmap bitmap = new Bitmap(pict0.Width, pict0.Height);
 			pict0.BackgroundImage = bitmap;
 			Graphics g = Graphics.FromImage(bitmap);
+			g.Dispose();
 
 			Point p0 = new Point();
 			Point p1 = new Point();
