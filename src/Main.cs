@@ -27,7 +27,7 @@ public class Main : System.Windows.Forms.Form
 		//
 		InitializeComponent();
 	}
-	private void Form1_Load(object sender, System.EventArgs e)
+	private void Main_Load(object sender, System.EventArgs e)
 	{
 		Text = "Leafareacounter Plus - rev. 20140220";
 		polyMes = new polygon(pict0, Color.Red);
@@ -146,7 +146,7 @@ public class Main : System.Windows.Forms.Form
 	{
 		
 	}
-	void txtBaseArea_TextChanged(object sender, System.EventArgs e)
+	void txtBaseLength_TextChanged(object sender, System.EventArgs e)
 	{
 		calc();
 		draw();
@@ -625,7 +625,7 @@ public class Main : System.Windows.Forms.Form
 		resources.ApplyResources(this.txtBaseLength, "txtBaseLength");
 		this.txtBaseLength.Name = "txtBaseLength";
 		this.toolTip1.SetToolTip(this.txtBaseLength, resources.GetString("txtBaseLength.ToolTip"));
-		this.txtBaseLength.TextChanged += new System.EventHandler(this.txtBaseArea_TextChanged);
+		this.txtBaseLength.TextChanged += new System.EventHandler(this.txtBaseLength_TextChanged);
 		// 
 		// menuStrip1
 		// 
@@ -834,7 +834,7 @@ public class Main : System.Windows.Forms.Form
 		this.KeyPreview = true;
 		this.MainMenuStrip = this.menuStrip1;
 		this.Name = "Main";
-		this.Load += new System.EventHandler(this.Form1_Load);
+		this.Load += new System.EventHandler(this.Main_Load);
 		this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Main_KeyDown);
 		this.menuStrip1.ResumeLayout(false);
 		this.menuStrip1.PerformLayout();

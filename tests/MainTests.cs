@@ -22,7 +22,7 @@ public class MainTests
 	static Main Start()
 	{
 		Main m = new Main();
-		Call(m, "Form1_Load", null, EventArgs.Empty);
+		Call(m, "Main_Load", null, EventArgs.Empty);
 		return m;
 	}
 	static void Measure(Main m) { Get<RadioButton>(m, "radioButtonMes").Checked = true; }
