@@ -195,13 +195,13 @@ public class Main : System.Windows.Forms.Form
 		
 		txtMesPix.Text = polyMes.pixcount.ToString();
 		
-		char[] splitSpace = new char[1] { '\\' };
+		char[] separator = new char[1] { '\\' };
 		string[] array = new string[1];
 		string path2 = "";
 		try{
 		// Only the file name after the last backslash is shown. Before any image is loaded, path
 		// is null and the line stays empty.
-		array = path.Split(splitSpace);
+		array = path.Split(separator);
 		path2 = array[array.Length - 1 ];
 		}catch(Exception){}
 		
@@ -219,10 +219,10 @@ public class Main : System.Windows.Forms.Form
 	}
 	void exportSelectedAreaToolStripMenuItem_Click(object sender, System.EventArgs e)
 	{
-		char[] splitSpace = new char[1] { '.' };
+		char[] separator = new char[1] { '.' };
 		string[] array = new string[10];
 		try{
-		array = path.Split(splitSpace);
+		array = path.Split(separator);
 		}catch(Exception){}
 		// The suggested save name is the image path up to its first dot, with .xml added. A dot in
 		// a folder name truncates it there.
@@ -266,9 +266,9 @@ public class Main : System.Windows.Forms.Form
 		}
 		path = openFileDlgIMG.FileName;
 		try{
-			char[] splitSpace = new char[1] { '\\' };
+			char[] separator = new char[1] { '\\' };
 			string[] array = new string[5];
-			array = path.Split(splitSpace);
+			array = path.Split(separator);
 			txtFileName.Text = array[array.Length - 1 ];
 		}catch{
 		}
