@@ -191,12 +191,12 @@ public class Main : System.Windows.Forms.Form
 		if(chkShowAngle.Checked == true){polyMes.calcAngle();}
 		// Area scales as pixel count times area per pixel. For example, 5000 pixels times (2.0 /
 		// 1000) gives 10.0.
-		MesArea = Convert.ToDouble(polyMes.pixcount)*(polyBase.baseArea/Convert.ToDouble(polyBase.pixcount));
+		MesArea = polyMes.pixcount*(polyBase.baseArea/polyBase.pixcount);
 		
 		txtMesPix.Text = polyMes.pixcount.ToString();
 		
 		char[] separator = new char[1] { '\\' };
-		string[] array = new string[1];
+		string[] array;
 		string path2 = "";
 		try{
 		// Only the file name after the last backslash is shown. Before any image is loaded, path
@@ -237,11 +237,9 @@ public class Main : System.Windows.Forms.Form
 	
 	void loadPolygonToolStripMenuItem_Click(object sender, System.EventArgs e)
 	{
-		string xmlfilepath="";
 		openFileDlg.Filter = "XML Documents|*.xml";
 			if (openFileDlg.ShowDialog() == DialogResult.OK){
-			xmlfilepath = openFileDlg.FileName;
-			xmlimport(xmlfilepath);
+			xmlimport(openFileDlg.FileName);
 		}else{return ;}
 		// Imported points are written straight into p, so the bitmaps and pixel counts must be
 		// rebuilt before calc and draw.
@@ -267,8 +265,7 @@ public class Main : System.Windows.Forms.Form
 		path = openFileDlgIMG.FileName;
 		try{
 			char[] separator = new char[1] { '\\' };
-			string[] array = new string[5];
-			array = path.Split(separator);
+			string[] array = path.Split(separator);
 			txtFileName.Text = array[array.Length - 1 ];
 		}catch{
 		}
@@ -491,17 +488,6 @@ public class Main : System.Windows.Forms.Form
 		if(chkPrtScr.Checked == true){
 			Bitmap bitmap = new Bitmap(pict0.Width, pict0.Height);
 			pict0.BackgroundImage = bitmap;
-			Graphics g = Graphics.FromImage(bitmap);
-			g.Dispose();
-
-			Point p0 = new Point();
-			Point p1 = new Point();
-			// These points and the size are computed but not used further in this handler.
-			p0.X = Left + pict0.Left;
-			p0.Y = Top + pict0.Top;
-			p1.X = 0;
-			p1.Y = 0;
-			Size psize = new Size(pict0.Width, pict0.Height);
 			pict0.BackColor = Color.Snow;
 			TransparencyKey = Color.Snow;
 			AllowTransparency  = true;
